@@ -1,0 +1,9 @@
+namespace DrawingManager
+{
+    public enum AddInfoEnum
+	{
+		JobTitle,
+		JobCode,
+		None
+	}
+}
