@@ -557,8 +557,9 @@ namespace DrawingManager
         public static void ClearErrIcon(ErrorProvider err, Control ctl)
         {
             // Only descendants are cleared, not the control passed in. Recursion reaches controls
-            // nested inside panels and group boxes.
-            foreach (Control itm in ctl.Controls)
+            // nested inside panels and group boxes. A copy of the list is walked: Mono's ErrorProvider
+            // adds an icon control to the parent for each control it is given.
+            foreach (Control itm in new System.Collections.ArrayList(ctl.Controls))
             {
                 err.SetError(itm, "");
 

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using SYRALIO;
 using C1.Win.C1FlexGrid;
-using FlexGridEx;
 
 namespace DrawingManager
 {
