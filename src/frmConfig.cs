@@ -107,8 +107,7 @@ namespace DrawingManager
         #region プロシージャ
         /// <summary>
         /// The status text is chosen by control name, so renaming a control in the designer
-        /// silently drops its hint. btnDb has a case here, but AddHandler never wires MouseEnter
-        /// for it, so its hint is never shown.
+        /// silently drops its hint.
         /// </summary>
         private void Control_MouseEnter(object sender, EventArgs e) {
             Control ctl = (Control)sender;
@@ -215,6 +214,7 @@ namespace DrawingManager
             // DialogResult.
             this.txtUser.MouseEnter += new EventHandler(Control_MouseEnter);
             this.txtDb.MouseEnter += new EventHandler(Control_MouseEnter);
+            this.btnDb.MouseEnter += new EventHandler(Control_MouseEnter);
             this.txtOriginal.MouseEnter += new EventHandler(Control_MouseEnter);
             this.txtReplaced.MouseEnter += new EventHandler(Control_MouseEnter);
             this.txtExtList.MouseEnter += new EventHandler(Control_MouseEnter);
@@ -224,6 +224,7 @@ namespace DrawingManager
 
             this.txtUser.MouseLeave += new EventHandler(Control_MouseLeave);
             this.txtDb.MouseLeave += new EventHandler(Control_MouseLeave);
+            this.btnDb.MouseLeave += new EventHandler(Control_MouseLeave);
             this.txtOriginal.MouseLeave += new EventHandler(Control_MouseLeave);
             this.txtReplaced.MouseLeave += new EventHandler(Control_MouseLeave);
             this.txtExtList.MouseLeave += new EventHandler(Control_MouseLeave);

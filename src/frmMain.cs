@@ -240,10 +240,7 @@ namespace DrawingManager
 
                 // 移動ボタンの開始位置
                 btnPrev.Enabled = m_Start - n >= 1;
-                // This first-load test uses m_Start + n rather than m_Start + n - 1, so with
-                // exactly n+1 rows (for example 11 rows, n 10), Next is enabled, since 11 < 11 is
-                // false and 1 + 10 < 11 is also false. Next is enabled only from n+2 rows upward.
-                btnNext.Enabled = m_Start + n < m_JobTable.Rows.Count;
+                btnNext.Enabled = m_Start + n - 1 < m_JobTable.Rows.Count;
 
                 // グループボックスにフォルダ名を入れておく
                 if (m_CurrentFolder != string.Empty)
@@ -367,6 +364,8 @@ namespace DrawingManager
                     break;
                 case "mnuCopy":
                 case "ctmCopy":
+                case "ctmJobCopy":
+                case "ctmKwCopy":
                     sts.Items[0].Text = "選択したｾﾙ範囲をｸﾘｯﾌﾟﾎﾞｰﾄﾞにｺﾋﾟｰします。";
                     break;
                 case "mnuPaste":
@@ -379,6 +378,8 @@ namespace DrawingManager
                     break;
                 case "mnuSelectAll":
                 case "ctmSelectAll":
+                case "ctmJobSelectAll":
+                case "ctmKwSelectAll":
                     sts.Items[0].Text = "全てのｾﾙ範囲を選択状態にします。";
                     break;
                 case "mnuManual":
@@ -797,9 +798,6 @@ namespace DrawingManager
                     dtJob = ds.Tables["Job"];
                     for (int i = 0; i < dtJob.Rows.Count; i++)
                     {
-                        // n counts every job row read, including duplicates the user declined, so
-                        // the reported number can exceed the rows actually added.
-                        n++;
                         DataRow dr = dtJob.Rows[i];
                         bool isAdd = true;      // 追加していいかどうか
 
@@ -818,6 +816,9 @@ namespace DrawingManager
 
                         if (isAdd)
                         {
+                            // n counts the job rows added, not the duplicates the user declined.
+                            n++;
+
                             // ID
                             DataRow dr2 = m_JobTable.NewRow();
                             int orgJobId = Convert.ToInt32(dr["F_ID"]);
@@ -1294,11 +1295,6 @@ namespace DrawingManager
                             AddAutoCollected(db, list, addInfo, frmWaiting);
                         }
                     }
-
-                    // The waiting form is closed only on the normal path; when an exception is
-                    // thrown it is not closed here.
-                    frmWaiting.Close();
-
                 }
             }
             catch (Exception ex)
@@ -1310,6 +1306,7 @@ namespace DrawingManager
             {
                 list = null;
                 if (db != null) db.Dispose();
+                if (frmWaiting != null) frmWaiting.Close();
                 if (frmFolder != null) frmFolder.Dispose();
                 this.Cursor = Cursors.Default;
             }
@@ -2010,7 +2007,7 @@ namespace DrawingManager
                 this.Cursor = Cursors.WaitCursor;
 
                 // 上の階層を探す
-                int n = m_CurrentFolder.LastIndexOf("\\");
+                int n = m_CurrentFolder.LastIndexOf(Path.DirectorySeparatorChar);
                 if (n == -1) return;
                 string str = m_CurrentFolder.Substring(0, n);
 
@@ -2193,7 +2190,7 @@ namespace DrawingManager
                 if (folder == m_CurrentFolder)
                 {
                     // 合成パスで対象ファイルか調べる
-                    file = folder + "\\" + fgFiles[fgFiles.Row, "F_Name"].ToString();
+                    file = folder + Path.DirectorySeparatorChar + fgFiles[fgFiles.Row, "F_Name"].ToString();
 
                     // ファイルなら(そのファイルに関連づいているソフトを起動する)
                     if (System.IO.File.Exists(file))
@@ -2211,7 +2208,7 @@ namespace DrawingManager
                 else
                 {
                     // 合成パスで対象ファイルか調べる
-                    file = m_CurrentFolder + "\\" + fgFiles[fgFiles.Row, "F_Name"].ToString();
+                    file = m_CurrentFolder + Path.DirectorySeparatorChar + fgFiles[fgFiles.Row, "F_Name"].ToString();
 
                     // ファイルなら(そのファイルに関連づいているソフトを起動する)
                     if (System.IO.File.Exists(file))
@@ -2403,9 +2400,8 @@ namespace DrawingManager
             string[] exts = extList.Split(',');
             for (int i = 0; i < exts.Length; i++)
             {
-                // The list holds "*."-prefixed items while the raw extension is checked, so
-                // duplicates in ExtList are still added twice.
-                if (!cboExtension.Items.Contains(exts[i]))
+                // An extension named twice in ExtList is listed once.
+                if (!cboExtension.Items.Contains("*." + exts[i]))
                     cboExtension.Items.Add("*." + exts[i]);
             }
             cboExtension.Items.Add("*.*");
@@ -2540,7 +2536,7 @@ namespace DrawingManager
                     string[] dirs = System.IO.Directory.GetDirectories(directory);
                     for (int i = 0; i < dirs.Length; i++)
                     {
-                        int n = dirs[i].LastIndexOf("\\");
+                        int n = dirs[i].LastIndexOf(Path.DirectorySeparatorChar);
                         if (n == -1) continue;
 
                         dr = m_FilesTable.NewRow();
@@ -2554,7 +2550,7 @@ namespace DrawingManager
                     string[] files = System.IO.Directory.GetFiles(directory);
                     for (int i = 0; i < files.Length; i++)
                     {
-                        int n = files[i].LastIndexOf("\\");
+                        int n = files[i].LastIndexOf(Path.DirectorySeparatorChar);
                         if (n == -1) continue;
 
                         string name = files[i].Substring(n + 1);
@@ -2880,7 +2876,7 @@ namespace DrawingManager
         {
             // 階層数
             string str = directory.Replace(rootDir, string.Empty);
-            string[] sa = str.Split('\\');
+            string[] sa = str.Split(Path.DirectorySeparatorChar);
             int cnt = sa.Length - 1;
 
             // ﾙｰﾄﾌｫﾙﾀﾞの場合
@@ -3040,7 +3036,7 @@ namespace DrawingManager
             if (n != -1)
             {
                 string str = fileName.Substring(n + 1);
-                if (exts.Contains(str)) return true;
+                if (exts.Contains(str, StringComparer.OrdinalIgnoreCase)) return true;
                 return false;
             }
             return false;
@@ -3063,7 +3059,7 @@ namespace DrawingManager
                     string[] ext = extensions.Split(',');
                     for (int j = 0; j < ext.Length; j++)
                     {
-                        // Extension comparison here is case-insensitive, unlike IsMatchExt.
+                        // Extension comparison here is case-insensitive, as in IsMatchExt.
                         if (DrawingManager.GetFileExtension(files[i]).ToUpper() == ext[j].ToUpper())
                         {
                             DateTime d = File.GetLastWriteTime(files[i]);
@@ -3452,7 +3448,7 @@ namespace DrawingManager
                                 string s = string.Empty;
                                 // The last path segment becomes the title or code. For example,
                                 // "D:\\Jobs\\2015_Tower" gives "2015_Tower".
-                                int n = folder.LastIndexOf("\\");
+                                int n = folder.LastIndexOf(Path.DirectorySeparatorChar);
                                 if (n != -1) s = folder.Substring(n + 1);
                                 sql = "INSERT INTO T01_Job (F_Date, F_JobTitle, F_Folder) VALUES(?, ?, ?);";
                                 param = new OleDbParameter[3];
@@ -3464,7 +3460,7 @@ namespace DrawingManager
                             {
                                 // フォルダ名を取得する
                                 string s = string.Empty;
-                                int n = folder.LastIndexOf("\\");
+                                int n = folder.LastIndexOf(Path.DirectorySeparatorChar);
                                 if (n != -1) s = folder.Substring(n + 1);
                                 sql = "INSERT INTO T01_Job (F_Date, F_JobCode, F_Folder) VALUES(?, ?, ?);";
                                 param = new OleDbParameter[3];

@@ -303,14 +303,33 @@ namespace C1.Win.C1FlexGrid
             if (m_Redraw) base.OnPaint(e);
         }
 
+        /// <summary>
+        /// Data cells draw their own text: Mono's cell drops a line that is taller than the cell
+        /// (as the fallback font of half-width katakana is), where the control shows it clipped.
+        /// Row labels are drawn beside the cursor glyph, which is all Mono's row header draws.
+        /// A column whose ComboList is "..." gets its button at the right of each cell.
+        /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !"...".Equals(base.Columns[e.ColumnIndex].Tag)) return;
-            e.Paint(e.CellBounds, DataGridViewPaintParts.All);
-            Rectangle b = new Rectangle(e.CellBounds.Right - ButtonWidth - 1, e.CellBounds.Top + 1, ButtonWidth, e.CellBounds.Height - 3);
-            ControlPaint.DrawButton(e.Graphics, b, ButtonState.Normal);
-            TextRenderer.DrawText(e.Graphics, "...", Font, b, ForeColor);
+            if (e.Handled || e.RowIndex < 0) return;
+            bool header = e.ColumnIndex < 0;
+            bool button = !header && "...".Equals(base.Columns[e.ColumnIndex].Tag);
+            e.Paint(e.CellBounds, header ? e.PaintParts : e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            int left = header ? 14 : 2;
+            Rectangle text = new Rectangle(e.CellBounds.X + left, e.CellBounds.Y, e.CellBounds.Width - left - 2 - (button ? ButtonWidth : 0), e.CellBounds.Height - 1);
+            bool selected = !header && (e.State & DataGridViewElementStates.Selected) != 0;
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
+            if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter) flags |= TextFormatFlags.HorizontalCenter;
+            if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleRight) flags |= TextFormatFlags.Right;
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, text,
+                selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
+            if (button)
+            {
+                Rectangle b = new Rectangle(e.CellBounds.Right - ButtonWidth - 1, e.CellBounds.Top + 1, ButtonWidth, e.CellBounds.Height - 3);
+                ControlPaint.DrawButton(e.Graphics, b, ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, "...", e.CellStyle.Font, b, ForeColor);
+            }
             e.Handled = true;
         }
 
