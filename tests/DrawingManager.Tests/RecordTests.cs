@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using SYRALIO;
+using Xunit;
+
+namespace DrawingManager.Tests
+{
+    /// <summary>追加, 編集, 削除 and 更新: the dialog, the list and the database.</summary>
+    public class RecordTests
+    {
+        private static Func<Form, bool> FillJob(string title, string folder, string keyWords)
+        {
+            return f =>
+            {
+                frmJob job = f as frmJob;
+                if (job == null) return false;
+                job.JobTitle = title;
+                job.Folder = folder;
+                job.KeyWords = keyWords;
+                Priv.Click(job, "btnOk_Click");
+                return true;
+            };
+        }
+
+        [Fact]
+        public void AddThenUpdateStoresTheJobAndItsKeywordsAndARestartShowsThem()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                env.AddJob("2020/01/01", "OLD", "Old job", env.Folder("old"));
+                frmMain frm = env.Open();
+
+                Dialogs.Run(() => Priv.Click(frm, "mnuAddRecord_Click"), answer: FillJob("New tower", env.Folder("new"), "steel,office"));
+                C1FlexGridEx fgJob = Priv.Get<C1FlexGridEx>(frm, "fgJob");
+                Assert.Equal(3, fgJob.Rows.Count);
+                Assert.Equal("New tower", fgJob[fgJob.Row, "F_JobTitle"]);
+                Assert.Equal(new[] { "steel", "office" }, Keywords(frm));
+
+                Assert.Single(Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click")));
+
+                Assert.Equal(new List<string> { "2|New tower|steel|1", "2|New tower|office|2" },
+                    env.Rows("SELECT j.F_ID, j.F_JobTitle, k.F_KeyWord, k.F_Order FROM T01_Job j JOIN T02_KeyWords k ON k.F_CID = j.F_ID ORDER BY k.F_Order"));
+                frmMain again = env.Open();
+                Assert.Equal("New tower", Priv.Get<C1FlexGridEx>(again, "fgJob")[1, "F_JobTitle"]);
+                Assert.Equal(new[] { "steel", "office" }, Keywords(again));
+            }
+        }
+
+        [Fact]
+        public void AddRefusesAMissingFolderAndOneAlreadyRegistered()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                string folder = env.Folder("A");
+                env.AddJob("2020/01/01", "A01", "Tower A", folder);
+                frmMain frm = env.Open();
+
+                foreach (string bad in new[] { folder, env.Dir + "/missing" })
+                {
+                    frmJob dialog = null;
+                    List<string> messages = Dialogs.Run(() => Priv.Click(frm, "mnuAddRecord_Click"), answer: f =>
+                    {
+                        if (dialog != null) return false;
+                        dialog = (frmJob)f;
+                        dialog.JobTitle = "Tower B";
+                        dialog.Folder = bad;
+                        // Posted, so that the message box it opens is answered in turn.
+                        dialog.BeginInvoke((Action)(() => { Priv.Click(dialog, "btnOk_Click"); dialog.Close(); }));
+                        return true;
+                    });
+                    Assert.Equal(new[] { "入力に不備があります。" }, messages);
+                    Assert.True(dialog.Cancel);
+                }
+                Assert.Equal(2, Priv.Get<C1FlexGridEx>(frm, "fgJob").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void EditReplacesTheKeywordsAndUpdateWritesThem()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                string folder = env.Folder("A");
+                env.AddJob("2020/01/01", "A01", "Tower A", folder, "steel", "office");
+                frmMain frm = env.Open();
+
+                Dialogs.Run(() => Priv.Click(frm, "mnuEditRecord_Click"), answer: FillJob("Tower A2", folder, "concrete"));
+                Assert.Equal("Tower A2", Priv.Get<C1FlexGridEx>(frm, "fgJob")[1, "F_JobTitle"]);
+                Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click"));
+
+                Assert.Equal(new List<string> { "1|Tower A2|concrete" },
+                    env.Rows("SELECT j.F_ID, j.F_JobTitle, k.F_KeyWord FROM T01_Job j JOIN T02_KeyWords k ON k.F_CID = j.F_ID"));
+            }
+        }
+
+        [Fact]
+        public void DeleteThenUpdateRemovesTheJobAndItsKeywords()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                env.AddJob("2020/01/01", "A01", "Tower A", env.Folder("A"), "steel");
+                env.AddJob("2021/01/01", "B01", "Tower B", env.Folder("B"), "wood");
+                frmMain frm = env.Open();
+
+                Dialogs.Run(() => Priv.Click(frm, "mnuDeleteRecord_Click"));
+                Assert.Equal("Tower A", Priv.Get<C1FlexGridEx>(frm, "fgJob")[1, "F_JobTitle"]);
+                Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click"));
+
+                Assert.Equal(new List<string> { "Tower A" }, env.Rows("SELECT F_JobTitle FROM T01_Job"));
+                Assert.Equal(new List<string> { "steel" }, env.Rows("SELECT F_KeyWord FROM T02_KeyWords"));
+            }
+        }
+
+        [Fact]
+        public void AFailingUpdateRollsEverythingBack()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                env.AddJob("2020/01/01", "A01", "Tower A", env.Folder("A"));
+                frmMain frm = env.Open();
+                Dialogs.Run(() => Priv.Click(frm, "mnuAddRecord_Click"), answer: FillJob("Tower B", env.Folder("B"), "steel"));
+                env.Rows("DROP TABLE T02_KeyWords");
+
+                List<string> messages = Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click"));
+
+                Assert.Equal(2, messages.Count);
+                Assert.Contains("UpdateDb", messages[1]);
+                Assert.Equal(new List<string> { "Tower A" }, env.Rows("SELECT F_JobTitle FROM T01_Job"));
+                Assert.True(Priv.Get<bool>(frm, "m_Changed"));
+            }
+        }
+
+        private static string[] Keywords(frmMain frm)
+        {
+            C1FlexGridEx fg = Priv.Get<C1FlexGridEx>(frm, "fgKeyWords");
+            string[] words = new string[fg.Rows.Count - 1];
+            for (int i = 1; i < fg.Rows.Count; i++) words[i - 1] = (string)fg[i, "F_KeyWord"];
+            return words;
+        }
+    }
+}
