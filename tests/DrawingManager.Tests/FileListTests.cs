@@ -24,16 +24,16 @@ namespace DrawingManager.Tests
                 C1FlexGridEx fgFiles = Priv.Get<C1FlexGridEx>(frm, "fgFiles");
 
                 Assert.Equal(folder, Priv.Get<GroupBox>(frm, "grpFiles").Text);
-                Assert.Equal(new[] { "ﾌｫﾙﾀﾞ|sub", "dwgﾌｧｲﾙ|plan.dwg" }, Names(fgFiles));
-                Assert.Equal("8 B", fgFiles[2, "F_Size"]);
+                Assert.Equal(new[] { "dwgﾌｧｲﾙ|plan.dwg|8 B", "ﾌｫﾙﾀﾞ|sub|" }, Names(fgFiles));
 
                 Priv.Get<ComboBox>(frm, "cboExtension").Text = "*.dwg,*.pdf";
-                Assert.Equal(new[] { "ﾌｫﾙﾀﾞ|sub", "dwgﾌｧｲﾙ|plan.dwg", "pdfﾌｧｲﾙ|spec.pdf" }, Names(fgFiles));
+                Assert.Equal(new[] { "dwgﾌｧｲﾙ|plan.dwg|8 B", "pdfﾌｧｲﾙ|spec.pdf|8 B", "ﾌｫﾙﾀﾞ|sub|" }, Names(fgFiles));
 
-                fgFiles.Row = 1;
-                Priv.Call(frm, "fgFiles_CellButtonClick", fgFiles, new RowColEventArgs(1, 2));
+                int sub = fgFiles.FindRow("sub", 1, 2, true);
+                fgFiles.Row = sub;
+                Priv.Call(frm, "fgFiles_CellButtonClick", fgFiles, new RowColEventArgs(sub, 2));
                 Assert.Equal(Path.Combine(folder, "sub"), Priv.Get<GroupBox>(frm, "grpFiles").Text);
-                Assert.Equal(new[] { "dwgﾌｧｲﾙ|detail.dwg" }, Names(fgFiles));
+                Assert.Equal(new[] { "dwgﾌｧｲﾙ|detail.dwg|10 B" }, Names(fgFiles));
 
                 Priv.Click(frm, "btnUpper_Click");
                 Assert.Equal(folder, Priv.Get<GroupBox>(frm, "grpFiles").Text);
@@ -42,9 +42,10 @@ namespace DrawingManager.Tests
 
         private static string[] Names(C1FlexGridEx fg)
         {
-            // The folder list is reloaded into the table; ShowFiles shows it with the current filter.
+            // Sorted: the folder's own order is the file system's.
             string[] names = new string[fg.Rows.Count - 1];
-            for (int i = 1; i < fg.Rows.Count; i++) names[i - 1] = fg[i, "F_Type"] + "|" + fg[i, "F_Name"];
+            for (int i = 1; i < fg.Rows.Count; i++) names[i - 1] = fg[i, "F_Type"] + "|" + fg[i, "F_Name"] + "|" + fg[i, "F_Size"];
+            System.Array.Sort(names, System.StringComparer.Ordinal);
             return names;
         }
     }
