@@ -221,7 +221,18 @@ namespace C1.Win.C1FlexGrid
         private int PrintPage(PrintPageEventArgs e, string header, string footer, int first, int page)
         {
             Graphics g = e.Graphics;
-            Rectangle area = e.MarginBounds;
+            // Mono hands a landscape page over upright, its MarginBounds with the margins swapped:
+            // the layout is turned onto the page, as a printer turns a landscape page, and the
+            // area within the margins is taken from the page itself.
+            Size sheet = e.PageBounds.Size;
+            if (e.PageSettings.Landscape && sheet.Height > sheet.Width)
+            {
+                g.TranslateTransform(sheet.Width, 0);
+                g.RotateTransform(90);
+                sheet = new Size(sheet.Height, sheet.Width);
+            }
+            Margins m = e.PageSettings.Margins;
+            Rectangle area = new Rectangle(m.Left, m.Top, sheet.Width - m.Left - m.Right, sheet.Height - m.Top - m.Bottom);
             Font headerFont = m_PrintParameters.HeaderFont;
             int rowHeight = (int)Math.Ceiling(Font.GetHeight(g)) + 6;
             int headerHeight = (int)Math.Ceiling(headerFont.GetHeight(g)) + 8;
