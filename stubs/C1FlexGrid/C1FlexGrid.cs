@@ -317,7 +317,8 @@ namespace C1.Win.C1FlexGrid
         /// <summary>
         /// Data cells draw their own text: Mono's cell drops a line that is taller than the cell
         /// (as the fallback font of half-width katakana is), where the control shows it clipped.
-        /// Row labels are drawn beside the cursor glyph, which is all Mono's row header draws.
+        /// Mono's row header draws its label, but on the current row only the cursor glyph: the
+        /// label is drawn beside it there.
         /// A column whose ComboList is "..." gets its button at the right of each cell.
         /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
@@ -325,6 +326,7 @@ namespace C1.Win.C1FlexGrid
             base.OnCellPainting(e);
             if (e.Handled || e.RowIndex < 0) return;
             bool header = e.ColumnIndex < 0;
+            if (header && (CurrentCell == null || CurrentCell.RowIndex != e.RowIndex)) return;
             bool button = !header && "...".Equals(base.Columns[e.ColumnIndex].Tag);
             e.Paint(e.CellBounds, header ? e.PaintParts : e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
             int left = header ? 14 : 2;
