@@ -35,7 +35,7 @@ namespace DrawingManager.Tests
                 C1FlexGridEx fgJob = Priv.Get<C1FlexGridEx>(frm, "fgJob");
                 Assert.Equal(3, fgJob.Rows.Count);
                 Assert.Equal("New tower", fgJob[fgJob.Row, "F_JobTitle"]);
-                Assert.Equal(new[] { "steel", "office" }, Keywords(frm));
+                Assert.Equal(new[] { "steel", "office" }, TestEnv.Column(frm, "fgKeyWords", "F_KeyWord"));
 
                 Assert.Single(Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click")));
 
@@ -43,7 +43,7 @@ namespace DrawingManager.Tests
                     env.Rows("SELECT j.F_ID, j.F_JobTitle, k.F_KeyWord, k.F_Order FROM T01_Job j JOIN T02_KeyWords k ON k.F_CID = j.F_ID ORDER BY k.F_Order"));
                 frmMain again = env.Open();
                 Assert.Equal("New tower", Priv.Get<C1FlexGridEx>(again, "fgJob")[1, "F_JobTitle"]);
-                Assert.Equal(new[] { "steel", "office" }, Keywords(again));
+                Assert.Equal(new[] { "steel", "office" }, TestEnv.Column(again, "fgKeyWords", "F_KeyWord"));
             }
         }
 
@@ -129,14 +129,6 @@ namespace DrawingManager.Tests
                 Assert.Equal(new List<string> { "Tower A" }, env.Rows("SELECT F_JobTitle FROM T01_Job"));
                 Assert.True(Priv.Get<bool>(frm, "m_Changed"));
             }
-        }
-
-        private static string[] Keywords(frmMain frm)
-        {
-            C1FlexGridEx fg = Priv.Get<C1FlexGridEx>(frm, "fgKeyWords");
-            string[] words = new string[fg.Rows.Count - 1];
-            for (int i = 1; i < fg.Rows.Count; i++) words[i - 1] = (string)fg[i, "F_KeyWord"];
-            return words;
         }
     }
 }

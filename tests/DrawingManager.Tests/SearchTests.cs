@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SYRALIO;
 using Xunit;
 
 namespace DrawingManager.Tests
@@ -23,17 +22,17 @@ namespace DrawingManager.Tests
                 Assert.Equal(3, word.Items.Count);
                 word.Text = "TOWER";
                 Priv.Click(frm, "tbtSearchByItem_Click");
-                Assert.Equal(new[] { "South tower", "North tower" }, Titles(frm));
+                Assert.Equal(new[] { "South tower", "North tower" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
 
                 item.SelectedIndex = item.Items.IndexOf("日付");
                 word.Text = "2019-2022";
                 Priv.Click(frm, "tbtSearchByItem_Click");
-                Assert.Equal(new[] { "Bridge", "South tower" }, Titles(frm));
+                Assert.Equal(new[] { "Bridge", "South tower" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
 
                 item.SelectedIndex = item.Items.IndexOf("物件ｺｰﾄﾞ");
                 word.Text = "A0";
                 Priv.Click(frm, "tbtSearchByItem_Click");
-                Assert.Empty(Titles(frm));
+                Assert.Empty(TestEnv.Column(frm, "fgJob", "F_JobTitle"));
             }
         }
 
@@ -49,16 +48,8 @@ namespace DrawingManager.Tests
                 Priv.Get<ToolStripComboBox>(frm, "tcbKeyWord").Text = "steel， office";
                 Priv.Click(frm, "tbtSearchByKeywords_Click");
 
-                Assert.Equal(new[] { "Office" }, Titles(frm));
+                Assert.Equal(new[] { "Office" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
             }
-        }
-
-        private static string[] Titles(frmMain frm)
-        {
-            C1FlexGridEx fg = Priv.Get<C1FlexGridEx>(frm, "fgJob");
-            string[] titles = new string[fg.Rows.Count - 1];
-            for (int i = 1; i < fg.Rows.Count; i++) titles[i - 1] = (string)fg[i, "F_JobTitle"];
-            return titles;
         }
     }
 }

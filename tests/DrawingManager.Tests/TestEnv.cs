@@ -73,6 +73,15 @@ namespace DrawingManager.Tests
             return rows;
         }
 
+        /// <summary>The values of one column of a grid, top to bottom.</summary>
+        public static string[] Column(frmMain frm, string grid, string column)
+        {
+            SYRALIO.C1FlexGridEx fg = Priv.Get<SYRALIO.C1FlexGridEx>(frm, grid);
+            string[] values = new string[fg.Rows.Count - 1];
+            for (int i = 1; i < fg.Rows.Count; i++) values[i - 1] = (string)fg[i, column];
+            return values;
+        }
+
         /// <summary>Makes a folder under the test folder with the given files; returns its path.</summary>
         public string Folder(string name, params string[] files)
         {
