@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using SYRALIO;
 
@@ -51,7 +52,17 @@ namespace DrawingManager
                 }
             }
 
+            // ﾊﾝﾄﾞﾗで捕まえていない例外はﾒｯｾｰｼﾞを表示して続ける
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
+
             Application.Run(new frmMain(new DrawingManager()));
+        }
+
+        /// <summary>ﾊﾝﾄﾞﾗで捕まえていない例外</summary>
+        private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace DrawingManager
                 string subject = "ご質問・ご要望";
                 StringBuilder message = new StringBuilder();
                 message.Append("製品名：" + Application.ProductName + "%0D%0A");
-                message.Append(this.txtQuestion.Text.Replace("\r\n", "%0D%0A"));
+                message.Append(this.txtQuestion.Text.Replace(Environment.NewLine, "%0D%0A"));
                 string body = message.ToString();
                 //ﾒｰﾗｰ起動
                 System.Diagnostics.Process.Start(string.Format("mailto:{0}?subject={1}&body={2}", mailAddress, subject, body));

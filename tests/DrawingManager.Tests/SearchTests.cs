@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,7 +8,7 @@ namespace DrawingManager.Tests
     public class SearchTests
     {
         [Fact]
-        public void SearchByItemMatchesPartOfATitleAndAYearRangeOfDates()
+        public void SearchByItemMatchesPartOfATitleAYearAndAYearRangeOfDates()
         {
             using (TestEnv env = new TestEnv())
             {
@@ -24,7 +25,12 @@ namespace DrawingManager.Tests
                 Priv.Click(frm, "tbtSearchByItem_Click");
                 Assert.Equal(new[] { "South tower", "North tower" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
 
+                // In the Japanese culture (the README's LANG) a date's text begins with its year.
                 item.SelectedIndex = item.Items.IndexOf("日付");
+                Assert.Equal(new object[] { "2018", "2020", "2022" }, word.Items.Cast<object>());
+                word.SelectedIndex = 1;
+                Priv.Click(frm, "tbtSearchByItem_Click");
+                Assert.Equal(new[] { "South tower" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
                 word.Text = "2019-2022";
                 Priv.Click(frm, "tbtSearchByItem_Click");
                 Assert.Equal(new[] { "Bridge", "South tower" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
