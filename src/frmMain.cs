@@ -3358,23 +3358,32 @@ namespace DrawingManager
                 }
 
                 // 物件とキーワードの番号を再設定する
+                // (新しい番号が他の行の古い番号と重ならないよう、先に全ての古い番号の行を探しておく)
+                Hashtable jobRows = new Hashtable();
+                Hashtable keyWordRows = new Hashtable();
+                foreach (object obj in id1To2.Keys)
+                {
+                    jobRows.Add(obj, m_JobTable.Select("F_ID = " + obj.ToString(), string.Empty,
+                        DataViewRowState.CurrentRows));
+                    keyWordRows.Add(obj, m_KeyWordsTable.Select("F_CID = " + obj.ToString(), string.Empty,
+                        DataViewRowState.CurrentRows));
+                }
                 foreach (object obj in id1To2.Keys)
                 {
                     int oldId = (int)obj;
                     int newId = (int)id1To2[oldId];
 
+                    // 以後の追加行がDBの番号と重ならないようにIDの最大値を進める
+                    if (newId > m_MaxId) m_MaxId = newId;
+
                     // 物件テーブルを変更する
-                    string filter = "F_ID = " + oldId.ToString();
-                    DataRow[] drs = m_JobTable.Select(filter, string.Empty, 
-                        DataViewRowState.CurrentRows);
+                    DataRow[] drs = (DataRow[])jobRows[oldId];
                     if (drs.Length > 0)
                     {
                         drs[0]["F_ID"] = newId;
                         
                         // キーワードテーブルを変更する
-                        filter = "F_CID = " + oldId.ToString();
-                        drs = m_KeyWordsTable.Select(filter, string.Empty, 
-                            DataViewRowState.CurrentRows);
+                        drs = (DataRow[])keyWordRows[oldId];
                         for (int i = 0; i < drs.Length; i++)
                         {
                             drs[i]["F_CID"] = newId;
@@ -3524,12 +3533,12 @@ namespace DrawingManager
             {
                 fgJob.Redraw = false;
 
-                // IDで絞込まれている状態なら解除する
-                if (filter.IndexOf("F_ID =") != -1) filter = string.Empty;
-
                 // 絞込まれたレコードの数を取得
                 int cnt = m_JobTable.Select(filter, string.Empty, 
                     DataViewRowState.CurrentRows).Length;
+
+                // IDで絞込まれている状態なら解除する
+                if (filter.IndexOf("F_ID =") != -1) filter = string.Empty;
 
                 // 物件リストを表示する
 

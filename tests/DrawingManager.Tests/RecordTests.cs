@@ -48,6 +48,52 @@ namespace DrawingManager.Tests
         }
 
         [Fact]
+        public void AJobAddedAfterAnUpdateGetsItsOwnIdSoEditingItKeepsTheFirstJob()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                string folderB = env.Folder("B");
+                frmMain frm = env.Open();
+                C1FlexGridEx fgJob = Priv.Get<C1FlexGridEx>(frm, "fgJob");
+                Dialogs.Run(() => Priv.Click(frm, "mnuAddRecord_Click"), answer: FillJob("Alpha", env.Folder("A"), "a1"));
+                Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click"));
+
+                Dialogs.Run(() => Priv.Click(frm, "mnuAddRecord_Click"), answer: FillJob("Beta", folderB, "b1"));
+                Assert.Equal(new[] { "b1" }, TestEnv.Column(frm, "fgKeyWords", "F_KeyWord"));
+                Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click"));
+                fgJob.Row = fgJob.FindRow("Beta", 1, 4, true);
+                Dialogs.Run(() => Priv.Click(frm, "mnuEditRecord_Click"), answer: FillJob("Beta 2", folderB, "b2"));
+                Assert.Single(Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click")));
+
+                Assert.Equal(new List<string> { "1|Alpha|a1", "2|Beta 2|b2" },
+                    env.Rows("SELECT j.F_ID, j.F_JobTitle, k.F_KeyWord FROM T01_Job j JOIN T02_KeyWords k ON k.F_CID = j.F_ID ORDER BY j.F_ID"));
+            }
+        }
+
+        [Fact]
+        public void JobsAddedTogetherKeepTheirOwnKeywordsWhenTheDatabaseNumbersThemHigher()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                env.AddJob("2020/01/01", "OLD", "Old job", env.Folder("old"));
+                env.AddJob("2020/01/02", "GONE", "Deleted job", env.Dir);
+                env.Rows("DELETE FROM T01_Job WHERE F_JobCode = 'GONE'");
+                frmMain frm = env.Open();
+                C1FlexGridEx fgJob = Priv.Get<C1FlexGridEx>(frm, "fgJob");
+                Dialogs.Run(() => Priv.Click(frm, "mnuAddRecord_Click"), answer: FillJob("Job A", env.Folder("A"), "aaa,a2"));
+                Dialogs.Run(() => Priv.Click(frm, "mnuAddRecord_Click"), answer: FillJob("Job B", env.Folder("B"), "bbb"));
+                Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click"));
+
+                Assert.Equal(new List<string> { "3|aaa", "3|a2", "4|bbb" },
+                    env.Rows("SELECT F_CID, F_KeyWord FROM T02_KeyWords ORDER BY F_CID, F_Order"));
+                fgJob.Row = fgJob.FindRow("Job A", 1, 4, true);
+                Assert.Equal(new[] { "aaa", "a2" }, TestEnv.Column(frm, "fgKeyWords", "F_KeyWord"));
+                fgJob.Row = fgJob.FindRow("Job B", 1, 4, true);
+                Assert.Equal(new[] { "bbb" }, TestEnv.Column(frm, "fgKeyWords", "F_KeyWord"));
+            }
+        }
+
+        [Fact]
         public void AddRefusesAMissingFolderAndOneAlreadyRegistered()
         {
             using (TestEnv env = new TestEnv())

@@ -57,5 +57,30 @@ namespace DrawingManager.Tests
                 Assert.Equal(new[] { "Office" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
             }
         }
+
+        [Fact]
+        public void NextAfterAKeywordSearchStopsAtItsLastPage()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                for (int i = 1; i <= 25; i++)
+                    env.AddJob("2020/01/" + i.ToString("00"), "C" + i, "Job " + i, env.Dir, i <= 11 ? "steel" : "wood");
+                frmMain frm = env.Open();
+                ToolStripComboBox keyWord = Priv.Get<ToolStripComboBox>(frm, "tcbKeyWord");
+                Button btnNext = Priv.Get<Button>(frm, "btnNext");
+
+                keyWord.Text = "steel";
+                Priv.Click(frm, "tbtSearchByKeywords_Click");
+                Assert.True(btnNext.Enabled);
+                Priv.Click(frm, "btnNext_Click");
+                Assert.Equal(new[] { "Job 1" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
+                Assert.False(btnNext.Enabled);
+
+                keyWord.Text = "glass";
+                Priv.Click(frm, "tbtSearchByKeywords_Click");
+                Assert.Empty(TestEnv.Column(frm, "fgJob", "F_JobTitle"));
+                Assert.False(btnNext.Enabled);
+            }
+        }
     }
 }
