@@ -63,7 +63,11 @@ namespace C1.Win.C1FlexGrid
             set { m_Redraw = value; if (value) Invalidate(); }
         }
 
-        /// <summary>A DataView: its rows and columns are shown in order and follow its changes.</summary>
+        /// <summary>
+        /// A DataView: its rows and columns are shown in order and follow its changes. A column of
+        /// the same name as one already shown keeps its caption, width, visibility, alignment and
+        /// button.
+        /// </summary>
         public new object DataSource
         {
             get { return m_DataSource; }
@@ -72,21 +76,27 @@ namespace C1.Win.C1FlexGrid
                 DataView old = m_DataSource as DataView;
                 if (old != null) old.ListChanged -= DataView_ListChanged;
                 m_DataSource = value;
+                System.Collections.Generic.Dictionary<string, DataGridViewColumn> shown = new System.Collections.Generic.Dictionary<string, DataGridViewColumn>();
+                foreach (DataGridViewColumn c in base.Columns) shown[c.Name] = c;
                 base.Rows.Clear();
                 base.Columns.Clear();
                 DataView dv = value as DataView;
                 if (dv == null) return;
                 foreach (DataColumn dc in dv.Table.Columns)
                 {
-                    DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-                    col.Name = dc.ColumnName;
-                    col.HeaderText = dc.ColumnName;
+                    DataGridViewColumn col;
+                    if (!shown.TryGetValue(dc.ColumnName, out col))
+                    {
+                        col = new DataGridViewTextBoxColumn();
+                        col.Name = dc.ColumnName;
+                        col.HeaderText = dc.ColumnName;
+                        col.SortMode = SortModeOf(m_AllowSorting);
+                    }
                     col.ValueType = dc.DataType;
-                    col.SortMode = SortModeOf(m_AllowSorting);
                     base.Columns.Add(col);
                 }
                 dv.ListChanged += DataView_ListChanged;
-                LoadRows(1);
+                LoadRows(1, false);
             }
         }
 
@@ -141,17 +151,19 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        /// <summary>A cell's value (null for DBNull); [0, c] is a caption, [r, 0] a row label.</summary>
+        /// <summary>
+        /// A cell's value, as its DataView holds it (DBNull included); [0, c] is a caption, [r, 0] a
+        /// row label. A row outside the grid has no value (null).
+        /// </summary>
         public new object this[int row, int col]
         {
             get
             {
-                object v;
-                if (row == 0 && col == 0) v = TopLeftHeaderCell.Value;
-                else if (row == 0) v = base.Columns[col - 1].HeaderText;
-                else if (col == 0) v = base.Rows[row - 1].HeaderCell.Value;
-                else v = base.Rows[row - 1].Cells[col - 1].Value;
-                return v is DBNull ? null : v;
+                if (row < 0 || row > base.Rows.Count) return null;
+                if (row == 0 && col == 0) return TopLeftHeaderCell.Value;
+                if (row == 0) return base.Columns[col - 1].HeaderText;
+                if (col == 0) return base.Rows[row - 1].HeaderCell.Value;
+                return base.Rows[row - 1].Cells[col - 1].Value;
             }
             set
             {
@@ -185,12 +197,14 @@ namespace C1.Win.C1FlexGrid
         {
             PrintDocument doc = m_PrintParameters.PrintDocument;
             doc.DocumentName = docName;
+            // Each preview and each print starts afresh: a preview leaves its controller behind.
+            doc.PrintController = new StandardPrintController();
             int next = 1, page = 0;
             PrintEventHandler begin = (s, e) => { next = 1; page = 0; };
             PrintPageEventHandler print = (s, e) =>
             {
                 page++;
-                next = PrintPage(e, header, footer, next, page);
+                next = PrintPage(e, doc.PrintController.IsPreview, header, footer, next, page);
                 e.HasMorePages = next <= base.Rows.Count;
             };
             doc.BeginPrint += begin;
@@ -202,6 +216,18 @@ namespace C1.Win.C1FlexGrid
                     using (PrintPreviewDialog dlg = new PrintPreviewDialog())
                     {
                         dlg.Document = doc;
+                        // Mono leaves the preview's print button (the first) unimplemented.
+                        foreach (Control c in dlg.Controls)
+                        {
+                            ToolBar bar = c as ToolBar;
+                            if (bar == null) continue;
+                            bar.ButtonClick += (s, e) =>
+                            {
+                                if (bar.Buttons.IndexOf(e.Button) != 0) return;
+                                doc.PrintController = new StandardPrintController();
+                                doc.Print();
+                            };
+                        }
                         dlg.ShowDialog(FindForm());
                     }
                 }
@@ -218,17 +244,21 @@ namespace C1.Win.C1FlexGrid
         }
 
         /// <summary>Draws one page from data row <paramref name="first"/>; returns the next row.</summary>
-        private int PrintPage(PrintPageEventArgs e, string header, string footer, int first, int page)
+        private int PrintPage(PrintPageEventArgs e, bool preview, string header, string footer, int first, int page)
         {
             Graphics g = e.Graphics;
-            // Mono hands a landscape page over upright, its MarginBounds with the margins swapped:
-            // the layout is turned onto the page, as a printer turns a landscape page, and the
-            // area within the margins is taken from the page itself.
+            // Mono hands a landscape page over with upright bounds and its MarginBounds with the
+            // margins swapped: the area within the margins is taken from the landscape sheet. A
+            // preview's page is upright too, and the layout is turned onto it as a printer turns a
+            // landscape page; a printer's page is landscape already.
             Size sheet = e.PageBounds.Size;
             if (e.PageSettings.Landscape && sheet.Height > sheet.Width)
             {
-                g.TranslateTransform(sheet.Width, 0);
-                g.RotateTransform(90);
+                if (preview)
+                {
+                    g.TranslateTransform(sheet.Width, 0);
+                    g.RotateTransform(90);
+                }
                 sheet = new Size(sheet.Height, sheet.Width);
             }
             Margins m = e.PageSettings.Margins;
@@ -246,7 +276,7 @@ namespace C1.Win.C1FlexGrid
                 if (c == 0 ? RowHeadersVisible : base.Columns[c - 1].Visible) { cols.Add(c); total += Cols[c].Width; }
             float scale = total > area.Width ? (float)area.Width / total : 1f;
 
-            g.DrawString(header, headerFont, Brushes.Black, area.Left, area.Top);
+            DrawText(g, preview, header, headerFont, new RectangleF(area.Left, area.Top, area.Width, headerHeight), StringFormat.GenericDefault);
             int y = area.Top + headerHeight;
             int last = Math.Min(first + rowsPerPage - 1, base.Rows.Count);
             StringFormat fmt = new StringFormat(StringFormatFlags.NoWrap);
@@ -260,7 +290,7 @@ namespace C1.Win.C1FlexGrid
                     RectangleF cell = new RectangleF(x, y, Cols[c].Width * scale, rowHeight);
                     if (r == 0 || c == 0) g.FillRectangle(Brushes.Gainsboro, cell);
                     g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
-                    g.DrawString(Convert.ToString(this[r, c]), Font, Brushes.Black, RectangleF.Inflate(cell, -2, 0), fmt);
+                    DrawText(g, preview, Convert.ToString(this[r, c]), Font, RectangleF.Inflate(cell, -2, 0), fmt);
                     x += cell.Width;
                 }
                 y += rowHeight;
@@ -273,23 +303,49 @@ namespace C1.Win.C1FlexGrid
             {
                 StringFormat f = new StringFormat();
                 f.Alignment = align[i];
-                g.DrawString(parts[i], Font, Brushes.Black, foot, f);
+                DrawText(g, preview, parts[i], Font, foot, f);
             }
             return last + 1;
         }
 
-        private void LoadRows(int row)
+        /// <summary>
+        /// Draws text in a box. Mono's printer graphics take a string's coordinates and box in
+        /// points whatever the page unit (1/100 inch), and only the transform in the page unit: the
+        /// box is moved by the transform and given in points there.
+        /// </summary>
+        private static void DrawText(Graphics g, bool preview, string text, Font font, RectangleF box, StringFormat fmt)
         {
+            float k = preview ? 1f : 72f / 100;
+            System.Drawing.Drawing2D.GraphicsState state = g.Save();
+            g.TranslateTransform(box.X, box.Y);
+            g.DrawString(text, font, Brushes.Black, new RectangleF(0, 0, box.Width * k, box.Height * k), fmt);
+            g.Restore(state);
+        }
+
+        /// <summary>
+        /// Shows the DataView's rows; each row's cells hold their values before it is added, so that
+        /// RowColChange sees them. keepLabels keeps the row labels, row by row.
+        /// </summary>
+        private void LoadRows(int row, bool keepLabels)
+        {
+            object[] labels = new object[keepLabels ? base.Rows.Count : 0];
+            for (int i = 0; i < labels.Length; i++) labels[i] = base.Rows[i].HeaderCell.Value;
             base.Rows.Clear();
             DataView dv = m_DataSource as DataView;
             if (dv == null) return;
-            foreach (DataRowView drv in dv) base.Rows.Add(drv.Row.ItemArray);
+            foreach (DataRowView drv in dv)
+            {
+                DataGridViewRow r = (DataGridViewRow)RowTemplate.Clone();
+                r.CreateCells(this, drv.Row.ItemArray);
+                if (base.Rows.Count < labels.Length) r.HeaderCell.Value = labels[base.Rows.Count];
+                base.Rows.Add(r);
+            }
             Row = Math.Min(row, base.Rows.Count);
         }
 
         private void DataView_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
-            LoadRows(Math.Max(Row, 1));
+            LoadRows(Math.Max(Row, 1), true);
         }
 
         private static DataGridViewColumnSortMode SortModeOf(AllowSortingEnum sorting)
@@ -301,6 +357,12 @@ namespace C1.Win.C1FlexGrid
         {
             base.OnCurrentCellChanged(e);
             if (RowColChange != null) RowColChange(this, e);
+        }
+
+        /// <summary>A right-click leaves the selection and the cursor where they are.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right) base.OnMouseDown(e);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -317,8 +379,8 @@ namespace C1.Win.C1FlexGrid
         /// <summary>
         /// Data cells draw their own text: Mono's cell drops a line that is taller than the cell
         /// (as the fallback font of half-width katakana is), where the control shows it clipped.
-        /// Mono's row header draws its label, but on the current row only the cursor glyph: the
-        /// label is drawn beside it there.
+        /// On the current row Mono's row header draws its cursor glyph over its label: the label is
+        /// drawn beside the glyph there instead.
         /// A column whose ComboList is "..." gets its button at the right of each cell.
         /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
@@ -328,7 +390,7 @@ namespace C1.Win.C1FlexGrid
             bool header = e.ColumnIndex < 0;
             if (header && (CurrentCell == null || CurrentCell.RowIndex != e.RowIndex)) return;
             bool button = !header && "...".Equals(base.Columns[e.ColumnIndex].Tag);
-            e.Paint(e.CellBounds, header ? e.PaintParts : e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            e.Paint(e.CellBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
             int left = header ? 14 : 2;
             Rectangle text = new Rectangle(e.CellBounds.X + left, e.CellBounds.Y, e.CellBounds.Width - left - 2 - (button ? ButtonWidth : 0), e.CellBounds.Height - 1);
             bool selected = !header && (e.State & DataGridViewElementStates.Selected) != 0;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SYRALIO;
 using Xunit;
@@ -35,6 +36,35 @@ namespace DrawingManager.Tests
                 Assert.Equal("A01", a["F_JobCode"]);
                 DataRow[] kw = Priv.Get<DataTable>(into, "m_KeyWordsTable").Select("F_CID = " + a["F_ID"], "F_Order");
                 Assert.Equal(new[] { "steel", "office" }, new[] { kw[0]["F_KeyWord"], kw[1]["F_KeyWord"] });
+            }
+        }
+
+        [Fact]
+        public void AJobImportedWithAnEmptyFolderIsListedSavedAndListedAgainAfterARestart()
+        {
+            using (TestEnv env = new TestEnv())
+            using (TestEnv other = new TestEnv())
+            {
+                env.AddJob("2020/01/01", "A01", "Tower A", env.Folder("A"), "steel");
+                frmMain frm = env.Open();
+                string file = Path.Combine(env.Dir, "jobs.xml");
+                Priv.Click(frm, "ctmJobSelectAll_Click");
+                Priv.Call(frm, "Export", file);
+                File.WriteAllText(file, Regex.Replace(File.ReadAllText(file), "<F_Folder>[^<]*</F_Folder>", "<F_Folder />"));
+
+                frmMain into = other.Open();
+                List<string> messages = Dialogs.Run(() =>
+                {
+                    // As ｲﾝﾎﾟｰﾄ joins them: the import, then the list shown again.
+                    Priv.Call(into, "Import", file);
+                    Priv.Call(into, "cboRows_SelectedIndexChanged", into, System.EventArgs.Empty);
+                    Priv.Click(into, "mnuUpdate_Click");
+                    other.Open();
+                });
+
+                Assert.Equal(new[] { "ﾃﾞｰﾀﾍﾞｰｽを更新します。よろしいですか？" }, messages);
+                Assert.Equal(new List<string> { "Tower A|" }, other.Rows("SELECT F_JobTitle, F_Folder FROM T01_Job"));
+                Assert.Equal(new[] { "Tower A" }, TestEnv.Column(into, "fgJob", "F_JobTitle"));
             }
         }
     }

@@ -141,7 +141,7 @@ namespace DrawingManager.Tests
         }
 
         [Fact]
-        public void DeleteThenUpdateRemovesTheJobAndItsKeywords()
+        public void DeleteShowsTheNextJobAndUpdateRemovesTheDeletedOneWithItsKeywords()
         {
             using (TestEnv env = new TestEnv())
             {
@@ -150,11 +150,25 @@ namespace DrawingManager.Tests
                 frmMain frm = env.Open();
 
                 Dialogs.Run(() => Priv.Click(frm, "mnuDeleteRecord_Click"));
-                Assert.Equal("Tower A", Priv.Get<C1FlexGridEx>(frm, "fgJob")[1, "F_JobTitle"]);
+                C1FlexGridEx fgJob = Priv.Get<C1FlexGridEx>(frm, "fgJob");
+                Assert.Equal("Tower A", fgJob[1, "F_JobTitle"]);
+                Assert.Equal("1", fgJob[1, 0]);
+                Assert.Equal(new[] { "steel" }, TestEnv.Column(frm, "fgKeyWords", "F_KeyWord"));
                 Dialogs.Run(() => Priv.Click(frm, "mnuUpdate_Click"));
 
                 Assert.Equal(new List<string> { "Tower A" }, env.Rows("SELECT F_JobTitle FROM T01_Job"));
                 Assert.Equal(new List<string> { "steel" }, env.Rows("SELECT F_KeyWord FROM T02_KeyWords"));
+            }
+        }
+
+        [Fact]
+        public void DeleteOnAnEmptyListDoesNothing()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                frmMain frm = env.Open();
+                Assert.Empty(Dialogs.Run(() => Priv.Click(frm, "mnuDeleteRecord_Click")));
+                Assert.False(Priv.Get<bool>(frm, "m_Changed"));
             }
         }
 

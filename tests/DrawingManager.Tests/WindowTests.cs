@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using SYRALIO;
@@ -11,29 +14,61 @@ namespace DrawingManager.Tests
     public class WindowTests
     {
         [Fact]
-        public void PrintPreviewsTheWholeFilteredListOnLandscapePages()
+        public void PrintPreviewsTheWholeListTwiceAndItsPrintButtonPrintsThePagesToThePrinter()
         {
             using (TestEnv env = new TestEnv())
             {
-                for (int i = 1; i <= 60; i++) env.AddJob("2020/01/01", "C" + i, "Job " + i, env.Dir);
+                for (int i = 1; i <= 12; i++) env.AddJob("2020/01/01", "C" + i, "Job " + i, env.Dir);
                 frmMain frm = env.Open();
                 C1FlexGridEx fgJob = Priv.Get<C1FlexGridEx>(frm, "fgJob");
                 PrintDocument doc = fgJob.PrintParameters.PrintDocument;
-                int pages = 0, rows = 0;
-                doc.PrintPage += (s, e) => { pages++; rows = fgJob.Rows.Count; };
-
-                List<string> messages = Dialogs.Run(() => Priv.Click(frm, "mnuPrint_Click"), answer: f =>
+                List<string> captions = new List<string>();
+                int rows = 0;
+                doc.PrintPage += (s, e) =>
                 {
-                    if (!(f is PrintPreviewDialog) || pages == 0) return false;
-                    f.Close();
-                    return true;
-                });
+                    rows = fgJob.Rows.Count;
+                    for (int c = 0; c < fgJob.Cols.Count; c++) if (fgJob.Cols[c].Visible) captions.Add((string)fgJob[0, c]);
+                };
+                string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+                DateTime before = DateTime.Now.AddSeconds(-1);
 
-                Assert.Empty(messages);
+                for (int preview = 1; preview <= 2; preview++)
+                {
+                    PreviewPageInfo[] shown = null;
+                    int ticks = 0;
+                    Assert.Empty(Dialogs.Run(() => Priv.Click(frm, "mnuPrint_Click"), answer: f =>
+                    {
+                        if (!(f is PrintPreviewDialog)) return false;
+                        shown = Priv.Get<PreviewPageInfo[]>(f.Controls.OfType<PrintPreviewControl>().Single(), "page_infos");
+                        if ((shown == null || shown.Length == 0) && ++ticks < 50) return false;
+                        if (preview == 2)
+                        {
+                            ToolBar bar = f.Controls.OfType<ToolBar>().Single();
+                            Priv.Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons[0]));
+                        }
+                        f.Close();
+                        return true;
+                    }));
+                    Assert.NotEmpty(shown);
+                }
+
                 Assert.True(doc.DefaultPageSettings.Landscape);
-                Assert.Equal(61, rows);
-                Assert.True(pages >= 2);
+                Assert.Equal(13, rows);
+                Assert.DoesNotContain("ID", captions);
+                Assert.Contains("物件名", captions);
                 Assert.Equal(11, fgJob.Rows.Count);
+                string pdf = null;
+                for (int i = 0; i < 150 && pdf == null; i++, System.Threading.Thread.Sleep(200))
+                    pdf = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) > before) : null;
+                Assert.NotNull(pdf);
+                System.Threading.Thread.Sleep(500);
+                System.Diagnostics.Process text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-raw \"" + pdf + "\" -")
+                    { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+                string printed = text.StandardOutput.ReadToEnd();
+                Assert.Contains("物件リスト", printed);
+                Assert.Contains("物件名", printed);
+                Assert.Contains("Job 12", printed);
+                Assert.Contains("1 / 1", printed);
             }
         }
 
