@@ -62,6 +62,8 @@ namespace DrawingManager
         /// <summary>ﾊﾝﾄﾞﾗで捕まえていない例外</summary>
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
+            // 画面を閉じた後にMonoが送るｲﾍﾞﾝﾄの例外は表示しない
+            if (Application.OpenForms.Count == 0) return;
             MessageBox.Show(e.Exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
     }
