@@ -95,6 +95,7 @@ namespace DrawingManager
 				sb.Append(";");
 				s = sb.ToString();
 				da.SelectCommand = new OleDbCommand(s,this.m_Cn);
+				if(m_Trn != null) da.SelectCommand.Transaction = m_Trn;
 				da.Fill(dt);
 
 				return dt;
@@ -135,6 +136,10 @@ namespace DrawingManager
 			catch(Exception exc)
 			{
 				throw new ApplicationException(exc.Message + "(" + Name + ".GetRecordCount)");
+			}
+			finally
+			{
+				if(cmd != null) cmd.Dispose();
 			}
 		}
 		/// <summary>

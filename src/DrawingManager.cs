@@ -502,9 +502,9 @@ namespace DrawingManager
         public static string GetFileNameWithoutExt(string fileName)
         {
             fileName = Path.GetFileName(fileName);
-            // The first dot is used, so "plan.rev2.dwg" gives "plan". Path.GetFileName runs first,
-            // so dots in folder names are never counted.
-            int index = fileName.IndexOf(".");
+            // The last dot is used, so "plan.rev2.dwg" gives "plan.rev2". Path.GetFileName runs
+            // first, so dots in folder names are never counted.
+            int index = fileName.LastIndexOf(".");
             if (index != -1)
             {                
                 return fileName.Substring(0, index);

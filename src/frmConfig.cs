@@ -247,10 +247,8 @@ namespace DrawingManager
             DrawingManager.ClearErrIcon(this.err, this);
             // ﾕｰｻﾞｰ名が全角5文字(半角10文字)以内か否か
             if (this.txtUser.Text != string.Empty) {
-                // Only the character count is checked, capped at 10 whatever the character width.
-                // Five full-width characters pass, but so do ten; the byte-style limit in the
-                // message is not enforced.
-                if (this.txtUser.Text.Length > 10) {
+                // Shift-JISのﾊﾞｲﾄ数で数える(全角は2、半角は1)
+                if (System.Text.Encoding.GetEncoding("Shift-JIS").GetByteCount(this.txtUser.Text) > 10) {
                     res = false;
                     err.SetError(this.txtUser, "全角5文字(半角10文字)以内で入力して下さい。");
                 }

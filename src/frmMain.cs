@@ -592,7 +592,7 @@ namespace DrawingManager
                 int[] id = GetJobId(m_Start, n, filter);
                 int cnt = ShowJobTable(filter, id);
 
-                btnPrev.Enabled = false;
+                btnPrev.Enabled = m_Start - n >= 1;
                 btnNext.Enabled = m_Start + n - 1 < cnt;
                 m_Changed = false;
 

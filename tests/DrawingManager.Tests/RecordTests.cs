@@ -90,6 +90,9 @@ namespace DrawingManager.Tests
                 Assert.Equal(new[] { "aaa", "a2" }, TestEnv.Column(frm, "fgKeyWords", "F_KeyWord"));
                 fgJob.Row = fgJob.FindRow("Job B", 1, 4, true);
                 Assert.Equal(new[] { "bbb" }, TestEnv.Column(frm, "fgKeyWords", "F_KeyWord"));
+                Priv.Get<ToolStripComboBox>(frm, "tcbKeyWord").Text = "bbb";
+                Priv.Click(frm, "tbtSearchByKeywords_Click");
+                Assert.Equal(new[] { "Job B" }, TestEnv.Column(frm, "fgJob", "F_JobTitle"));
             }
         }
 
