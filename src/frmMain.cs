@@ -3220,8 +3220,7 @@ namespace DrawingManager
                         db.ExecuteCommand(sql, param);
 
                         // 後でキーワードテーブルを変更するのに使う
-                        int newId = id;
-                        id1To2.Add(newId , id);
+                        id1To2.Add(id, id);
                         
                     }
                 }
@@ -3322,12 +3321,12 @@ namespace DrawingManager
 
                         // 追加したIDを取得する
                         sql = "SELECT @@Identity";
-                        int newId = (int)dr["F_ID"];
-                        int oldId = (int)db.ExecuteScalar(sql);
+                        int oldId = (int)dr["F_ID"];
+                        int newId = (int)db.ExecuteScalar(sql);
                         // For example, a job added locally as 57 may be stored as 102 if the
                         // database counter has moved on; 57 → 102 is recorded here for the keyword
                         // inserts and the renumbering step.
-                        id1To2.Add(newId, oldId);
+                        id1To2.Add(oldId, newId);
                     }
                 }
 
@@ -3343,7 +3342,7 @@ namespace DrawingManager
                         {
                             // Each added keyword row must carry an F_CID that is a key in id1To2,
                             // so its job has to have been written as modified or added in this
-                            // same pass. The cast below turns that local id into the id the
+                            // same pass. The lookup below turns that local id into the id the
                             // database holds.
                             int cId = (int)dr["F_CID"];       // Hashtableをキーにして新しいIDを取得
                             int newId = (int)id1To2[cId];
