@@ -578,9 +578,9 @@ namespace DrawingManager
             foreach (DataRow row in dt.GetErrors())
             {
                 row.RowError = string.Empty;
-                foreach (DataColumn colum in dt.Columns)
+                foreach (DataColumn column in dt.Columns)
                 {
-                    row.SetColumnError(colum, string.Empty);
+                    row.SetColumnError(column, string.Empty);
                 }
             }
         }

@@ -532,8 +532,7 @@ namespace DrawingManager
 				// Each comma-separated keyword may hold up to 20 characters, and the total has no
 				// limit. For "a,,b" the empty middle piece passes. The loop stops at the first
 				// long keyword because one error icon covers the whole box.
-				string temp = txtKeyWords.Text;
-				string[] kw = temp.Split(new char[]{','});
+				string[] kw = txtKeyWords.Text.Split(new char[]{','});
 				for (int i = 0; i < kw.Length; i++)
 				{
 					if (kw[i].Length > 20)

@@ -1522,7 +1522,6 @@ namespace DrawingManager
             try
             {
                 // ID取得
-                int row = fgJob.Row;
                 int jobId = -1;
                 // F_ID is read from the grid's current row. The -1 default stops the delete when
                 // the cell is not numeric, for example when the grid has no data row.
@@ -2571,7 +2570,7 @@ namespace DrawingManager
                         if (ls >= 1024)
                             size = (ls / 1024).ToString() + " KB";
                         else
-                            size = ls.ToString() + " B"; ;
+                            size = ls.ToString() + " B";
 
                         dr = m_FilesTable.NewRow();
                         dr["F_Type"] = type;
